@@ -1,0 +1,13 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public enum ControlState {
+	WaitingForFirstTouch,
+	WaitingForSecondTouch,
+	MovingCharacter,
+	WaitingForMovement,
+	ZoomingCamera,
+	RotatingCamera,
+	WaitingForNoFingers,
+}

@@ -1,0 +1,20 @@
+/// <summary>
+/// On mouse release, shows the loading object and then loads scene 4 by build index, replacing this
+/// scene.
+/// </summary>
+[System.Serializable]
+public class LevelFourButton : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.GameObject loading;
+	#region Methods
+	public virtual void OnMouseUp()
+	{
+		this.loading.SetActive(true);
+		UnityEngine.Application.LoadLevel(4);
+	}
+	
+	public virtual void Main()
+	{
+	}
+	#endregion
+}

@@ -1,0 +1,20 @@
+/// <summary>
+/// On mouse release, shows the loading object and then loads scene 3 by build index, replacing this
+/// scene.
+/// </summary>
+[System.Serializable]
+public class LevelThreeButton : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.GameObject loading;
+	#region Methods
+	public virtual void OnMouseUp()
+	{
+		this.loading.SetActive(true);
+		UnityEngine.Application.LoadLevel(3);
+	}
+	
+	public virtual void Main()
+	{
+	}
+	#endregion
+}

@@ -1,0 +1,59 @@
+/*
+ * Play button that turns green while pressed; on release it shows the loading object and loads the
+ * scene picked by level_parent's position.
+ */
+using UnityEngine;
+[System.Serializable]
+public class StartGameButton : MonoBehaviour {
+	public GameObject level_parent;
+	public GameObject AdObject;
+	public GameObject loading;
+
+	public virtual void Start (  ) {
+		PlayerPrefs.GetInt("Scorel1");
+		PlayerPrefs.GetInt("Scorel2");
+		PlayerPrefs.GetInt("Scorel3");
+		
+		GetComponent<GUIText>().color = Color.white;
+	}
+
+	public virtual void OnMouseUp (  ) {
+
+		// Exact float match: x 0 loads scene 1 and x -1 loads scene 2, while any other x loads
+		// nothing but still resets the colour.
+		if (level_parent.transform.localPosition.x == 0) {
+			loading.SetActive(true);
+			Application.LoadLevel(1);
+		}
+		if (level_parent.transform.localPosition.x == -1) {
+			loading.SetActive(true);
+			Application.LoadLevel(2);
+		}
+		GetComponent<GUIText>().color = Color.white;
+	}
+
+	public virtual void OnMouseDown (  ) {
+		GetComponent<GUIText>().color = Color.green;
+	}
+
+	// This function is called when the object becomes enabled and active
+	public virtual void Awake (  ) {
+		// Integer division: 480/800 is 0, so portrait screens get y scale 0.18, while 800/480 is 1
+		// and gives x scale 0.2.
+		if (Screen.width / Screen.height == 0) {
+			
+			float _tmp0 = 0.18f;
+			Vector3 _tmp1 = gameObject.transform.localScale;
+			_tmp1.y = _tmp0;
+			gameObject.transform.localScale = _tmp1;
+		}
+		else{
+
+			float _tmp2 = 0.2f;
+			Vector3 _tmp3 = gameObject.transform.localScale;
+			_tmp3.x = _tmp2;
+			gameObject.transform.localScale = _tmp3;
+		}
+		
+	}
+}

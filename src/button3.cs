@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class button3 : MonoBehaviour {
+	
+	public Texture buttonup;
+	public Texture buttondown;
+	void OnMouseDown(){
+		guiTexture.texture=buttondown;
+	}
+	void OnMouseUp(){
+		guiTexture.texture=buttonup;
+		Application.LoadLevel(4);
+	}
+}
