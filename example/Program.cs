@@ -1,0 +1,154 @@
+// The start. It does the engine's and the player's part: builds what scenes 0 (the menu) and 1 (the
+// classic round) would hold, with the game's own scripts, then plays a classic round from the menu:
+// Play, the countdown, a run of shots as the physics engine would report them, the end of the round,
+// and back to the menu.
+using System;
+using System.Linq;
+using UnityEngine;
+
+public static class Arcade
+{
+    public static GameObject play, start, finished, zone;
+    public static points2 round;
+
+    public static void Register()
+    {
+        Engine.scenes[0] = Menu;
+        Engine.scenes[1] = Classic;
+    }
+
+    // An object that carries the GUI, sound, particle and animation parts a script may ask for.
+    public static GameObject Thing(string name)
+    {
+        var o = new GameObject(name);
+        foreach (var type in new[] { typeof(GUIText), typeof(GUITexture), typeof(AudioSource), typeof(ParticleSystem), typeof(Animation) })
+            o.AddComponent(type);
+        return o;
+    }
+
+    public static T Script<T>(string name) where T : Component => Fill(Thing(name).AddComponent<T>());
+
+    // Gives each unset object field of a script an object of its own, named after the field, as a
+    // scene would.
+    public static T Fill<T>(T script) where T : Component
+    {
+        foreach (var field in typeof(T).GetFields())
+        {
+            var type = field.FieldType;
+            if (field.IsStatic || !typeof(UnityEngine.Object).IsAssignableFrom(type) || field.GetValue(script) != null) continue;
+            if (type == typeof(GameObject)) field.SetValue(script, Thing(field.Name));
+            else if (typeof(Component).IsAssignableFrom(type))
+            {
+                var o = Thing(field.Name);
+                field.SetValue(script, o.GetComponent(type) ?? o.AddComponent(type));
+            }
+            else field.SetValue(script, Activator.CreateInstance(type, type == typeof(Texture2D) ? new object[] { 1, 1 } : null));
+        }
+        return script;
+    }
+
+    public static GameObject Ball(string name, float z)
+    {
+        var ball = Thing(name);
+        ball.tag = "ball";
+        ball.AddComponent<Collider>();
+        ball.transform.position = new Vector3(0, 0, z);
+        return ball;
+    }
+
+    static void Menu()
+    {
+        var button = Script<StartGameButton>("Play");
+        button.loading.SetActive(false);
+        play = button.gameObject;
+        Script<rightarrow_diffselect>("difficulty");
+    }
+
+    // Scene 1: the countdown on its start text, the hoop's trigger with points2, the shot zone, the
+    // main camera that shakes, the pause and resume buttons, and the finished group that leads back.
+    public static void Classic()
+    {
+        var net = Thing("net").AddComponent<InteractiveCloth>();
+        start = Thing("startgametxt");
+        var countdown = start.AddComponent<stargamecountdown>();
+        countdown.startgametxt = start;
+        countdown.net = net;
+        Fill(countdown);
+
+        finished = Thing("finishedlevel");
+        finished.AddComponent<resetgame>();
+        round = Thing("hoop").AddComponent<points2>();
+        round.finishedlevel = finished;
+        round.ball1 = Ball("ball1", 460);
+        round.ball2 = Ball("ball2", 460);
+        round.ball3 = Ball("ball3", 460);
+        round.ball4 = Ball("ball4", 460);
+        round.googlescript = Thing("googlescript");
+        round.googlescript.AddComponent<googlescript>();
+        Fill(round);
+        zone = Script<mulipliercheck>("shotzone").gameObject;
+
+        var camera = Thing("Main Camera");
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>();
+        Fill(camera.AddComponent<camera_shake>());
+
+        var pause = Thing("pause").AddComponent<PauseGameReal>();
+        pause.net = net;
+        pause.startgametext = start;
+        pause.endgame = finished;
+        Fill(pause).pausegamestuff.SetActive(false);
+        var resume = Thing("resume").AddComponent<resumegame>();
+        resume.pausegamestuff = pause.pausegamestuff;
+        resume.net = net;
+    }
+
+    // A shot: the ball leaves the rack, a make leaves the hoop's trigger, then every shot leaves the
+    // shot zone, and the ball rolls back.
+    public static void Shoot(bool make)
+    {
+        var ball = round.ball1;
+        ball.transform.position = new Vector3(0, 0, 400);
+        Engine.Frame(20);
+        if (make) round.gameObject.SendMessage("OnTriggerExit", ball.collider);
+        Engine.Frame(5);
+        zone.SendMessage("OnTriggerExit", ball.collider);
+        ball.transform.position = new Vector3(0, 0, 460);
+        Engine.Frame(10);
+    }
+
+    public static void Main()
+    {
+        Register();
+        Application.LoadLevel(0);
+        Engine.Frame();
+        Console.WriteLine("Menu: scene " + Application.loadedLevel + ", Play pressed and released");
+        play.SendMessage("OnMouseDown");
+        Engine.Frame();
+        play.SendMessage("OnMouseUp");
+        Engine.Frame();
+        Console.WriteLine("Classic round: scene " + Application.loadedLevel + ", best score " + round.gamehscore.text);
+
+        string shown = null;
+        while (start.activeSelf)
+        {
+            if (start.guiText.text != shown) Console.WriteLine("Countdown: " + (shown = start.guiText.text) + ", time scale " + Time.timeScale);
+            Engine.Frame();
+        }
+        for (int shot = 0; shot < 17; shot++)
+        {
+            Shoot(shot != 14);
+            if (shot == 2 || shot == 13 || shot == 14 || shot == 16)
+                Console.WriteLine($"Shot {shot + 1}: {(shot != 14 ? "make" : "miss")}, score {round.gamescorered.text}, multiplier '{round.multipliertext.guiText.text}'");
+        }
+        while (points2.timeleft > 0) Engine.Frame();
+        Engine.Frame(10);
+        Console.WriteLine("Time up. " + round.finaltxt.text + " " + round.fgpercentagetext.text + ", " + round.maxmultipliertext.text + ", best score " + round.gamehscore.text);
+        Console.WriteLine("Buzzer played: " + round.audio.played.Any(s => s.clip == round.airhorn));
+        Console.WriteLine("Reported to googlescript: " + string.Join(", ", round.googlescript.GetComponent<googlescript>().received.Distinct()));
+
+        finished.SendMessage("OnMouseUp");
+        Engine.Frame(2);
+        Console.WriteLine("Menu button released: scene " + Application.loadedLevel + " loaded again");
+    }
+}
