@@ -42,7 +42,12 @@ public static class Arcade
                 var o = Thing(field.Name);
                 field.SetValue(script, o.GetComponent(type) ?? o.AddComponent(type));
             }
-            else field.SetValue(script, Activator.CreateInstance(type, type == typeof(Texture2D) ? new object[] { 1, 1 } : null));
+            else
+            {
+                var made = (UnityEngine.Object)Activator.CreateInstance(type);
+                made.name = field.Name;
+                field.SetValue(script, made);
+            }
         }
         return script;
     }
@@ -64,16 +69,27 @@ public static class Arcade
         Script<rightarrow_diffselect>("difficulty");
     }
 
+    // The countdown sits on its start text, so it rests (Update and coroutines) once it hides it.
+    public static stargamecountdown Countdown()
+    {
+        start = Thing("startgametxt");
+        var countdown = start.AddComponent<stargamecountdown>();
+        countdown.startgametxt = start;
+        return Fill(countdown);
+    }
+
+    public static GameObject Google()
+    {
+        var google = Thing("googlescript");
+        google.AddComponent<googlescript>();
+        return google;
+    }
+
     // Scene 1: the countdown on its start text, the hoop's trigger with points2, the shot zone, the
     // main camera that shakes, the pause and resume buttons, and the finished group that leads back.
     public static void Classic()
     {
-        var net = Thing("net").AddComponent<InteractiveCloth>();
-        start = Thing("startgametxt");
-        var countdown = start.AddComponent<stargamecountdown>();
-        countdown.startgametxt = start;
-        countdown.net = net;
-        Fill(countdown);
+        var net = Countdown().net;
 
         finished = Thing("finishedlevel");
         finished.AddComponent<resetgame>();
@@ -83,8 +99,7 @@ public static class Arcade
         round.ball2 = Ball("ball2", 460);
         round.ball3 = Ball("ball3", 460);
         round.ball4 = Ball("ball4", 460);
-        round.googlescript = Thing("googlescript");
-        round.googlescript.AddComponent<googlescript>();
+        round.googlescript = Google();
         Fill(round);
         zone = Script<mulipliercheck>("shotzone").gameObject;
 
@@ -105,12 +120,11 @@ public static class Arcade
 
     // A shot: the ball leaves the rack, a make leaves the hoop's trigger, then every shot leaves the
     // shot zone, and the ball rolls back.
-    public static void Shoot(bool make)
+    public static void Shoot(Component hoop, GameObject ball, bool make)
     {
-        var ball = round.ball1;
         ball.transform.position = new Vector3(0, 0, 400);
         Engine.Frame(20);
-        if (make) round.gameObject.SendMessage("OnTriggerExit", ball.collider);
+        if (make) hoop.gameObject.SendMessage("OnTriggerExit", ball.collider);
         Engine.Frame(5);
         zone.SendMessage("OnTriggerExit", ball.collider);
         ball.transform.position = new Vector3(0, 0, 460);
@@ -137,7 +151,7 @@ public static class Arcade
         }
         for (int shot = 0; shot < 17; shot++)
         {
-            Shoot(shot != 14);
+            Shoot(round, round.ball1, shot != 14);
             if (shot == 2 || shot == 13 || shot == 14 || shot == 16)
                 Console.WriteLine($"Shot {shot + 1}: {(shot != 14 ? "make" : "miss")}, score {round.gamescorered.text}, multiplier '{round.multipliertext.guiText.text}'");
         }

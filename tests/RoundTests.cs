@@ -111,8 +111,8 @@ public class RoundTests : EngineTest
         Engine.Frame(200);
         var round = Arcade.round;
         var reports = round.googlescript.GetComponent<googlescript>().received;
-        Arcade.Shoot(true);
-        Arcade.Shoot(true);
+        Arcade.Shoot(round, round.ball1, true);
+        Arcade.Shoot(round, round.ball1, true);
         Assert.Equal("4", round.gamescorered.text);
         round.gameObject.SendMessage("OnTriggerExit", round.ball2.collider);
         Assert.True(points2.shakebool);
@@ -120,13 +120,13 @@ public class RoundTests : EngineTest
         Arcade.zone.SendMessage("OnTriggerExit", round.ball2.collider);
         Engine.Frame(5);
         Assert.Equal(("10", "3X"), (round.gamescorered.text, round.multipliertext.guiText.text));
-        Arcade.Shoot(false);
+        Arcade.Shoot(round, round.ball1, false);
         Assert.Equal("", round.multipliertext.guiText.text);
-        Arcade.Shoot(true);
+        Arcade.Shoot(round, round.ball1, true);
         Assert.Equal("12", round.gamescorered.text);
         Assert.InRange(float.Parse(round.gametimered.text), 50, 59.9f);
         round.collisioncount = 198;
-        Arcade.Shoot(true);
+        Arcade.Shoot(round, round.ball1, true);
         Assert.Equal(new[] { "twohundredclub" }, reports);
 
         while (points2.timeleft > 0) Engine.Frame();
