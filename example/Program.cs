@@ -26,7 +26,13 @@ public static class Arcade
         return o;
     }
 
-    public static T Script<T>(string name) where T : Component => Fill(Thing(name).AddComponent<T>());
+    // A script on a new object, its fields set by setup first, then filled.
+    public static T Script<T>(string name, Action<T> setup = null) where T : Component
+    {
+        var script = Thing(name).AddComponent<T>();
+        setup?.Invoke(script);
+        return Fill(script);
+    }
 
     // Gives each unset object field of a script an object of its own, named after the field, as a
     // scene would.

@@ -17,12 +17,7 @@ public abstract class EngineTest
         return made;
     }
 
-    protected static T Script<T>(Action<T> setup = null) where T : Component => Build(() =>
-    {
-        var script = Arcade.Thing(typeof(T).Name).AddComponent<T>();
-        setup?.Invoke(script);
-        return Arcade.Fill(script);
-    });
+    protected static T Script<T>(Action<T> setup = null) where T : Component => Build(() => Arcade.Script(typeof(T).Name, setup));
 
     protected static void Near(Vector3 expected, Vector3 actual, float within = 1e-3f)
     {
