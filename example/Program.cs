@@ -78,10 +78,9 @@ public static class Arcade
     // The countdown sits on its start text, so it rests (Update and coroutines) once it hides it.
     public static stargamecountdown Countdown()
     {
-        start = Thing("startgametxt");
-        var countdown = start.AddComponent<stargamecountdown>();
-        countdown.startgametxt = start;
-        return Fill(countdown);
+        var countdown = Script<stargamecountdown>("startgametxt", c => c.startgametxt = c.gameObject);
+        start = countdown.gameObject;
+        return countdown;
     }
 
     public static GameObject Google()
@@ -99,29 +98,35 @@ public static class Arcade
 
         finished = Thing("finishedlevel");
         finished.AddComponent<resetgame>();
-        round = Thing("hoop").AddComponent<points2>();
-        round.finishedlevel = finished;
-        round.ball1 = Ball("ball1", 460);
-        round.ball2 = Ball("ball2", 460);
-        round.ball3 = Ball("ball3", 460);
-        round.ball4 = Ball("ball4", 460);
-        round.googlescript = Google();
-        Fill(round);
+        round = Script<points2>("hoop", r =>
+        {
+            r.finishedlevel = finished;
+            r.ball1 = Ball("ball1", 460);
+            r.ball2 = Ball("ball2", 460);
+            r.ball3 = Ball("ball3", 460);
+            r.ball4 = Ball("ball4", 460);
+            r.googlescript = Google();
+        });
         zone = Script<mulipliercheck>("shotzone").gameObject;
 
-        var camera = Thing("Main Camera");
-        camera.tag = "MainCamera";
-        camera.AddComponent<Camera>();
-        Fill(camera.AddComponent<camera_shake>());
+        Script<camera_shake>("Main Camera", c =>
+        {
+            c.gameObject.tag = "MainCamera";
+            c.gameObject.AddComponent<Camera>();
+        });
 
-        var pause = Thing("pause").AddComponent<PauseGameReal>();
-        pause.net = net;
-        pause.startgametext = start;
-        pause.endgame = finished;
-        Fill(pause).pausegamestuff.SetActive(false);
-        var resume = Thing("resume").AddComponent<resumegame>();
-        resume.pausegamestuff = pause.pausegamestuff;
-        resume.net = net;
+        var pause = Script<PauseGameReal>("pause", p =>
+        {
+            p.net = net;
+            p.startgametext = start;
+            p.endgame = finished;
+        });
+        pause.pausegamestuff.SetActive(false);
+        Script<resumegame>("resume", r =>
+        {
+            r.pausegamestuff = pause.pausegamestuff;
+            r.net = net;
+        });
     }
 
     // A shot: the ball leaves the rack, a make leaves the hoop's trigger, then every shot leaves the

@@ -11,16 +11,18 @@ public class ProgressiveTests : EngineTest
         Engine.scenes[2] = () =>
         {
             var countdown = Arcade.Countdown();
-            game = Arcade.Thing("hoop").AddComponent<pointsprogressive>();
-            game.startgametxt = Arcade.start;
-            game.startgametxt2 = countdown.startgametxt2;
-            game.netclth = countdown.net;
-            game.ball1 = Arcade.Ball("ball1", 460);
-            game.ball2 = Arcade.Ball("ball2", 460);
-            game.ball3 = Arcade.Ball("ball3", 460);
-            game.ball4 = Arcade.Ball("ball4", 460);
-            game.googlescript = Arcade.Google();
-            Arcade.Fill(game).backboard.transform.localPosition = new Vector3(-600, 0, 0);
+            game = Arcade.Script<pointsprogressive>("hoop", g =>
+            {
+                g.startgametxt = Arcade.start;
+                g.startgametxt2 = countdown.startgametxt2;
+                g.netclth = countdown.net;
+                g.ball1 = Arcade.Ball("ball1", 460);
+                g.ball2 = Arcade.Ball("ball2", 460);
+                g.ball3 = Arcade.Ball("ball3", 460);
+                g.ball4 = Arcade.Ball("ball4", 460);
+                g.googlescript = Arcade.Google();
+            });
+            game.backboard.transform.localPosition = new Vector3(-600, 0, 0);
             Arcade.zone = Arcade.Script<mulipliercheckprogressive>("shotzone").gameObject;
         };
         Application.LoadLevel(2);
