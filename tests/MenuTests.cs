@@ -143,6 +143,18 @@ public class MenuTests : EngineTest
         }
     }
 
+    // Clicks each arrow in turn: the choice saved under key and the one object shown follow it.
+    static void Arrows(string key, GameObject[] shown, params (Component arrow, int expected)[] clicks)
+    {
+        foreach (var (arrow, expected) in clicks)
+        {
+            Release(arrow);
+            Engine.Frame();
+            Assert.Equal(expected, PlayerPrefs.GetInt(key));
+            Assert.Equal(new[] { shown[expected] }, shown.Where(o => o.activeSelf));
+        }
+    }
+
     [Fact]
     public void Ball_arrows_save_the_ball_and_show_only_it()
     {
@@ -150,14 +162,8 @@ public class MenuTests : EngineTest
         var left = Script<leftarrow_ballselect>();
         GameObject[] balls = { right.basketball, right.tennis, right.beachball, right.baseball, right.earthball, right.soccerball };
         Engine.Frame();
-        foreach (var (arrow, expected) in new[] { 1, 2, 3, 4, 5, 5 }.Select(b => ((Component)right, b))
-            .Concat(new[] { 4, 3, 2, 1, 0, 0 }.Select(b => ((Component)left, b))))
-        {
-            Release(arrow);
-            Engine.Frame();
-            Assert.Equal(expected, PlayerPrefs.GetInt("Ball"));
-            Assert.Equal(new[] { balls[expected] }, balls.Where(b => b.activeSelf));
-        }
+        Arrows("Ball", balls, new[] { 1, 2, 3, 4, 5, 5 }.Select(b => ((Component)right, b))
+            .Concat(new[] { 4, 3, 2, 1, 0, 0 }.Select(b => ((Component)left, b))).ToArray());
     }
 
     [Fact]
@@ -212,13 +218,7 @@ public class MenuTests : EngineTest
         var left = Script<leftarrow_venueselect>();
         GameObject[] venues = { right.arcade, right.streetcade, right.peachcade };
         Engine.Frame();
-        foreach (var (arrow, expected) in new[] { ((Component)right, 1), (right, 2), (right, 2), (left, 1), (left, 0), (left, 0) })
-        {
-            Release(arrow);
-            Engine.Frame();
-            Assert.Equal(expected, PlayerPrefs.GetInt("Style"));
-            Assert.Equal(new[] { venues[expected] }, venues.Where(v => v.activeSelf));
-        }
+        Arrows("Style", venues, (right, 1), (right, 2), (right, 2), (left, 1), (left, 0), (left, 0));
     }
 
     [Fact]
