@@ -154,15 +154,19 @@ namespace UnityEngine
         public static float Sign(float f) => f >= 0 ? 1 : -1;
         public static int Clamp(int value, int min, int max) => value < min ? min : value > max ? max : value;
 
-        // A critically damped spring that reaches the target in about smoothTime seconds.
+        // A critically damped spring that reaches the target in about smoothTime seconds and never
+        // passes it: a step that would is stopped on the target.
         public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime)
         {
-            float omega = 2 / smoothTime, x = omega * Time.deltaTime;
+            float omega = 2 / Math.Max(smoothTime, 1e-4f), x = omega * Time.deltaTime;
             float decay = 1 / (1 + x + 0.48f * x * x + 0.235f * x * x * x);
             float change = current - target;
             float temp = (currentVelocity + omega * change) * Time.deltaTime;
             currentVelocity = (currentVelocity - omega * temp) * decay;
-            return target + (change + temp) * decay;
+            float result = target + (change + temp) * decay;
+            if ((target - current) * (target - result) >= 0) return result;
+            currentVelocity = 0;
+            return target;
         }
     }
 

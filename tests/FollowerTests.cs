@@ -49,5 +49,21 @@ public class FollowerTests : EngineTest
 
         Engine.Frame(120);
         Near(new Vector3(3, 4, 0), smooth.transform.position, 0.01f);
+
+        // Racing after a far target that then stops just ahead, it lands on it without passing.
+        target.position = new Vector3(100, 4, 5);
+        Engine.Frame(20);
+        target.position = smooth.transform.position + new Vector3(1, 0, 5);
+        for (int frame = 0; frame < 60; frame++)
+        {
+            Engine.Frame();
+            Assert.InRange(smooth.transform.position.x, 0, target.position.x);
+        }
+        Assert.Equal(target.position.x, smooth.transform.position.x);
+
+        smooth.smoothTime = 0;
+        target.position = new Vector3(-2, 1, 5);
+        Engine.Frame();
+        Near(new Vector3(-2, 1, 0), smooth.transform.position, 0.01f);
     }
 }
