@@ -1,20 +1,23 @@
-// The start. It does the engine's and the player's part: builds what scenes 0 (the menu) and 1 (the
-// classic round) would hold, with the game's own scripts, then plays a classic round from the menu:
-// Play, the countdown, a run of shots as the physics engine would report them, the end of the round,
-// and back to the menu.
+// The start. It does the engine's and the player's part: builds what scenes 0 (the menu), 1 (the
+// classic round) and 2 (the progressive mode) would hold, with the game's own scripts, then plays a
+// classic round from the menu: Play, the countdown, a run of shots as the physics engine would report
+// them, the end of the round, and back to the menu; then the level carousel's right arrow, Play
+// again, and the progressive mode's four rounds.
 using System;
 using System.Linq;
 using UnityEngine;
 
 public static class Arcade
 {
-    public static GameObject play, start, finished, zone;
+    public static GameObject play, right, start, finished, zone;
     public static points2 round;
+    public static pointsprogressive progressive;
 
     public static void Register()
     {
         Engine.scenes[0] = Menu;
         Engine.scenes[1] = Classic;
+        Engine.scenes[2] = Progressive;
     }
 
     // An object that carries the GUI, sound, particle and animation parts a script may ask for.
@@ -72,6 +75,8 @@ public static class Arcade
         var button = Script<StartGameButton>("Play");
         button.loading.SetActive(false);
         play = button.gameObject;
+        right = Script<rightarrow>("rightarrow", r => r.levelparent = button.level_parent).gameObject;
+        Script<leftarrow>("leftarrow", l => l.levelparent = button.level_parent);
         Script<rightarrow_diffselect>("difficulty");
     }
 
@@ -129,6 +134,35 @@ public static class Arcade
         });
     }
 
+    // Scene 2: the countdown on its start text, the hoop's trigger with pointsprogressive and its
+    // swinging backboard, and the progressive shot zone.
+    public static void Progressive()
+    {
+        var countdown = Countdown();
+        progressive = Script<pointsprogressive>("hoop", g =>
+        {
+            g.startgametxt = start;
+            g.startgametxt2 = countdown.startgametxt2;
+            g.netclth = countdown.net;
+            g.ball1 = Ball("ball1", 460);
+            g.ball2 = Ball("ball2", 460);
+            g.ball3 = Ball("ball3", 460);
+            g.ball4 = Ball("ball4", 460);
+            g.googlescript = Google();
+        });
+        progressive.backboard.transform.localPosition = new Vector3(-600, 0, 0);
+        zone = Script<mulipliercheckprogressive>("shotzone").gameObject;
+    }
+
+    // Presses and releases a button, a frame each.
+    static void Click(GameObject button)
+    {
+        button.SendMessage("OnMouseDown");
+        Engine.Frame();
+        button.SendMessage("OnMouseUp");
+        Engine.Frame();
+    }
+
     // A shot: the ball leaves the rack, a make leaves the hoop's trigger, then every shot leaves the
     // shot zone, and the ball rolls back.
     public static void Shoot(Component hoop, GameObject ball, bool make)
@@ -148,10 +182,7 @@ public static class Arcade
         Application.LoadLevel(0);
         Engine.Frame();
         Console.WriteLine("Menu: scene " + Application.loadedLevel + ", Play pressed and released");
-        play.SendMessage("OnMouseDown");
-        Engine.Frame();
-        play.SendMessage("OnMouseUp");
-        Engine.Frame();
+        Click(play);
         Console.WriteLine("Classic round: scene " + Application.loadedLevel + ", best score " + round.gamehscore.text);
 
         string shown = null;
@@ -175,5 +206,21 @@ public static class Arcade
         finished.SendMessage("OnMouseUp");
         Engine.Frame(2);
         Console.WriteLine("Menu button released: scene " + Application.loadedLevel + " loaded again");
+
+        var levels = play.GetComponent<StartGameButton>().level_parent.transform;
+        Click(right);
+        while (levels.localPosition.x > -1) Engine.Frame();
+        Console.WriteLine("Right arrow released: carousel at x " + levels.localPosition.x);
+        Click(play);
+        Console.WriteLine("Progressive mode: scene " + Application.loadedLevel + ", best score " + progressive.gamehscore.text);
+        for (int level = 1; !progressive.finishedlevel.activeSelf; level++)
+        {
+            while (start.activeSelf) Engine.Frame();
+            for (int shot = 0; shot < 4; shot++) Shoot(progressive, progressive.ball1, shot != 2);
+            while (!start.activeSelf && !progressive.finishedlevel.activeSelf) Engine.Frame();
+            Console.WriteLine("Round " + level + " time up, score " + progressive.gamescorered.text);
+        }
+        Console.WriteLine("Game over. " + progressive.finaltxt.text + " " + progressive.fgpercentagetext.text + ", " + progressive.maxmultipliertext.text + ", best score " + PlayerPrefs.GetInt("ScoreProgressive"));
+        Console.WriteLine("Reported to googlescript: " + string.Join(", ", progressive.googlescript.GetComponent<googlescript>().received.Distinct()));
     }
 }

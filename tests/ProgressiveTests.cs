@@ -4,30 +4,13 @@ using Xunit;
 
 public class ProgressiveTests : EngineTest
 {
-    // Scene 2 as the progressive mode holds it, on the same countdown as the classic round.
+    // Scene 2 as the example's host builds it.
     static pointsprogressive LoadProgressive()
     {
-        pointsprogressive game = null;
-        Engine.scenes[2] = () =>
-        {
-            var countdown = Arcade.Countdown();
-            game = Arcade.Script<pointsprogressive>("hoop", g =>
-            {
-                g.startgametxt = Arcade.start;
-                g.startgametxt2 = countdown.startgametxt2;
-                g.netclth = countdown.net;
-                g.ball1 = Arcade.Ball("ball1", 460);
-                g.ball2 = Arcade.Ball("ball2", 460);
-                g.ball3 = Arcade.Ball("ball3", 460);
-                g.ball4 = Arcade.Ball("ball4", 460);
-                g.googlescript = Arcade.Google();
-            });
-            game.backboard.transform.localPosition = new Vector3(-600, 0, 0);
-            Arcade.zone = Arcade.Script<mulipliercheckprogressive>("shotzone").gameObject;
-        };
+        Arcade.Register();
         Application.LoadLevel(2);
         Engine.Frame();
-        return game;
+        return Arcade.progressive;
     }
 
     // Plays on until the next round's countdown or the game's end; the fastest the backboard moved
