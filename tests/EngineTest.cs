@@ -19,6 +19,9 @@ public abstract class EngineTest
 
     protected static T Script<T>(Action<T> setup = null) where T : Component => Build(() => Arcade.Script(typeof(T).Name, setup));
 
+    protected static void Press(Component button) => button.gameObject.SendMessage("OnMouseDown");
+    protected static void Release(Component button) => button.gameObject.SendMessage("OnMouseUp");
+
     protected static void Near(Vector3 expected, Vector3 actual, float within = 1e-3f)
     {
         Assert.InRange(actual.x, expected.x - within, expected.x + within);

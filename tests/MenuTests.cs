@@ -5,9 +5,6 @@ using Xunit;
 
 public class MenuTests : EngineTest
 {
-    static void Press(Component button) => button.gameObject.SendMessage("OnMouseDown");
-    static void Release(Component button) => button.gameObject.SendMessage("OnMouseUp");
-
     [Fact]
     public void Level_buttons_show_loading_and_load_their_scenes()
     {

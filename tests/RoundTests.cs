@@ -5,8 +5,6 @@ using Xunit;
 
 public class RoundTests : EngineTest
 {
-    static void Release(Component button) => button.gameObject.SendMessage("OnMouseUp");
-
     [Fact]
     public void Countdown_freezes_time_counts_3_2_1_GO_then_runs_time_and_hides_its_texts_a_second_later()
     {
@@ -34,7 +32,7 @@ public class RoundTests : EngineTest
     {
         var start = Script<PauseGame>();
         Engine.Frame(30);
-        start.gameObject.SendMessage("OnMouseDown");
+        Press(start);
         Assert.Equal(Color.green, start.guiText.material.color);
         Release(start);
         Assert.Equal(0, Time.timeScale);
