@@ -1,7 +1,7 @@
 /*
  * Second style button, which saves Style 1 on click only while unlock is true. Each frame it sets
  * alpha from unlock (0.2 when locked, 1 when unlocked), then highlights itself when Style is 1,
- * and finally resets unlock from the saved Unlock flag.
+ * and finally resets unlock from the saved Unlock flag or a Scorel4 above 100.
  */
 using UnityEngine;
 [System.Serializable]
@@ -14,8 +14,8 @@ public class Style2Set : MonoBehaviour {
 
 	public virtual void OnMouseUp (  ) {
 		
-		// unlock here holds the value left by the last Update, so the saved Unlock flag decides
-		// whether a click counts.
+		// unlock here holds the value left by the last Update, so the saved Unlock flag or the
+		// score decides whether a click counts.
 		if(unlock == true){
 			PlayerPrefs.SetInt("Style", 1);
 		}
@@ -23,8 +23,7 @@ public class Style2Set : MonoBehaviour {
 
 	public virtual void Update (  ) {
 		
-		// A Scorel4 above 100 makes the button opaque in this frame, though the Unlock check below
-		// overwrites the flag before the frame ends.
+		// A Scorel4 above 100 makes the button opaque, and the Unlock check below keeps it unlocked.
 		if(PlayerPrefs.GetInt("Scorel4") > 100) {
 			unlock = true;
 		}
@@ -90,7 +89,7 @@ public class Style2Set : MonoBehaviour {
 			gameObject.guiTexture.color = _tmp19;
 		}
 		
-		if(PlayerPrefs.GetInt("Unlock") == 1){
+		if(PlayerPrefs.GetInt("Unlock") == 1 || PlayerPrefs.GetInt("Scorel4") > 100){
 			unlock = true;
 		}
 		else{

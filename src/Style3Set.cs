@@ -1,7 +1,7 @@
 /*
  * Third style button, working like the second: a click saves Style 2 only while unlock is true.
  * Each frame it sets alpha from unlock, sizes and tints itself by whether Style is 2, then reloads
- * unlock from the saved Unlock flag.
+ * unlock from the saved Unlock flag or a ScoreProgressive above 600.
  */
 using UnityEngine;
 [System.Serializable]
@@ -21,8 +21,8 @@ public class Style3Set : MonoBehaviour {
 
 	public virtual void Update (  ) {
 		
-		// A ScoreProgressive above 600 lifts alpha to 1 for this frame only; the final Unlock
-		// check replaces the flag, so a click sees the Unlock flag rather than the score.
+		// A ScoreProgressive above 600 lifts alpha to 1, and the final Unlock check keeps it
+		// unlocked, so a click sees the Unlock flag or the score.
 		if(PlayerPrefs.GetInt("ScoreProgressive") > 600) {
 			unlock = true;
 		}
@@ -91,7 +91,7 @@ public class Style3Set : MonoBehaviour {
 			gameObject.guiTexture.color = _tmp47;
 		}
 		
-		if(PlayerPrefs.GetInt("Unlock") == 1){
+		if(PlayerPrefs.GetInt("Unlock") == 1 || PlayerPrefs.GetInt("ScoreProgressive") > 600){
 			unlock = true;
 		}
 		else{

@@ -59,7 +59,7 @@ public class baseball_select : MonoBehaviour {
 
 	}
 	
-	if(PlayerPrefs.GetInt("Unlock")==1)
+	if(PlayerPrefs.GetInt("Unlock")==1 || PlayerPrefs.GetInt("Scorel4")>100)
 		unlock=true;
 			else
 			unlock=false;

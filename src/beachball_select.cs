@@ -59,7 +59,7 @@ public class beachball_select : MonoBehaviour {
 		gameObject.guiTexture.color=tint;
 	}
 	
-	if(PlayerPrefs.GetInt("Unlock")==1)
+	if(PlayerPrefs.GetInt("Unlock")==1 || PlayerPrefs.GetInt("Scorel3")>150)
 		unlock=true;
 			else
 			unlock=false;

@@ -58,7 +58,7 @@ public class tennis_select : MonoBehaviour {
 			gameObject.guiTexture.color=tint;
 			
 		}
-	if(PlayerPrefs.GetInt("Unlock")==1)
+	if(PlayerPrefs.GetInt("Unlock")==1 || PlayerPrefs.GetInt("Scorel2")>150)
 		unlock=true;
 			else
 			unlock=false;

@@ -177,6 +177,10 @@ public class MenuTests : EngineTest
         Assert.Equal(0.2f, tennis.guiTexture.color.a);
         Assert.Equal((0.13f, 0.5f), (basketball.transform.localScale.x, basketball.guiTexture.color.r));
         Assert.Equal((0.1f, 0.25f), (baseball.transform.localScale.x, baseball.guiTexture.color.r));
+        PlayerPrefs.SetInt("Scorel2", 151);
+        Engine.Frame();
+        Release(tennis);
+        Assert.Equal((1, 1f), (PlayerPrefs.GetInt("Ball"), tennis.guiTexture.color.a));
 
         PlayerPrefs.SetInt("Unlock", 1);
         Engine.Frame(2);
@@ -199,6 +203,10 @@ public class MenuTests : EngineTest
         Release(third);
         Assert.Equal(0, PlayerPrefs.GetInt("Style"));
         Assert.Equal(0.2f, third.guiTexture.color.a);
+        PlayerPrefs.SetInt("ScoreProgressive", 601);
+        Engine.Frame();
+        Release(third);
+        Assert.Equal((2, 1f), (PlayerPrefs.GetInt("Style"), third.guiTexture.color.a));
         PlayerPrefs.SetInt("Unlock", 1);
         Engine.Frame();
         Release(second);
