@@ -115,7 +115,11 @@ this.PointerRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mou
 			{
 				// makes + 1 < attempts means at least one throw of this ball was not followed by a
 				// make. Example: 1 make and 3 attempts gives 2 < 3. The counters then restart,
-				// with this click as attempt 1 and 0 makes.
+				// with this click as attempt 1 and 0 makes, and the streak ends.
+				if (((this.ballscore1 + 1 < this.ballinoutball1) || (this.ballscore2 + 1 < this.ballinoutball2)) || (this.ballscore3 + 1 < this.ballinoutball3) || (this.ballscore4 + 1 < this.ballinoutball4) || (this.ballscore5 + 1 < this.ballinoutball5))
+				{
+					this.multcount = 0;
+				}
 				if (this.ballscore1 + 1 < this.ballinoutball1)
 				{
 					this.ballinoutball1 = 1;
@@ -141,10 +145,6 @@ this.PointerRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mou
 					this.ballinoutball5 = 1;
 					this.ballscore5 = 0;
 				}
-				if (((this.ballscore1 + 1 < this.ballinoutball1) || (this.ballscore2 + 1 < this.ballinoutball2)) || (this.ballscore3 + 1 < this.ballinoutball3) || (this.ballscore4 + 1 < this.ballinoutball4) || (this.ballscore5 + 1 < this.ballinoutball5))
-				{
-					this.multcount = 0;
-				}
 			}
 		}
 		// ballinout2 is raised only by a trigger exit since the last Update, so the streak grows
@@ -163,9 +163,9 @@ this.PointerRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mou
 		}
 		if (!this.stopcounting)
 		{
-			// Time.time counts seconds since the game started. Example: at 12.5 s the timer reads
-			// 47.5, and "f1" formats it with one decimal.
-			this.timecount = 60 - UnityEngine.Time.time;
+			// Time.timeSinceLevelLoad counts seconds since this scene loaded. Example: at 12.5 s the
+			// timer reads 47.5, and "f1" formats it with one decimal.
+			this.timecount = 60 - UnityEngine.Time.timeSinceLevelLoad;
 		}
 this.points.text = RuntimeServices.op_Addition("Points = ", this.collisioncount);this.timetext.text = this.timecount.ToString("f1");		if (!(this.timecount > 0))
 		{

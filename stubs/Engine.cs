@@ -99,6 +99,7 @@ namespace UnityEngine
             int level = pendingLevel;
             pendingLevel = -1;
             Clear();
+            Time.levelLoaded = Time.clock;
             scenes.TryGetValue(level, out var builder);
             Build(builder);
             foreach (var b in behaviours.ToArray())

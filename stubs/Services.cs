@@ -7,16 +7,17 @@ namespace UnityEngine
 {
     public static class Time
     {
-        internal static double clock;
+        internal static double clock, levelLoaded;
         public static float timeScale = 1;
         public static float fixedDeltaTime = 0.02f;
         public static float deltaTime { get; internal set; }
         // Scaled time since the run began.
         public static float time => (float)clock;
+        public static float timeSinceLevelLoad => (float)(clock - levelLoaded);
 
         internal static void Reset()
         {
-            clock = 0;
+            clock = levelLoaded = 0;
             timeScale = 1;
             deltaTime = 0;
         }

@@ -69,14 +69,17 @@ public class ProgressiveTests : EngineTest
     public void Older_round_counts_clicked_attempts_and_tagged_makes_with_a_streak_bonus_until_time_is_up()
     {
         GameObject ball = null;
-        var round = Build(() =>
+        points1 round = null;
+        Engine.scenes[3] = () =>
         {
             var camera = new GameObject("Main Camera") { tag = "MainCamera" };
             camera.AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
             ball = Arcade.Ball("ball1", 0);
             ball.tag = "ball1";
-            return Arcade.Script<points1>("hoop");
-        });
+            round = Arcade.Script<points1>("hoop");
+        };
+        Engine.Frame(600);
+        Application.LoadLevel(3);
         Input.mousePosition = new Vector3(0, 0, 0);
         Input.SetMouseButtonDown(0);
         Engine.Frame();
@@ -95,13 +98,22 @@ public class ProgressiveTests : EngineTest
         }
         Assert.Equal(new[] { 2, 4, 6, 14 }, scores);
         Assert.Equal(4, round.ballscore1);
-        Assert.Equal("Points = 14", round.points.text);
         Assert.Matches(@"^5\d\.\d$", round.timetext.text);
 
-        while (Time.time < 60) Engine.Frame();
-        Engine.Frame();
+        // A miss, then the next click on that ball ends the streak.
+        for (int click = 0; click < 2; click++)
+        {
+            Input.SetMouseButtonDown(0);
+            Engine.Frame();
+        }
         round.gameObject.SendMessage("OnTriggerExit", ball.collider);
         Engine.Frame();
-        Assert.Equal("Points = 14", round.points.text);
+        Assert.Equal("Points = 16", round.points.text);
+
+        while (round.timecount > 0) Engine.Frame();
+        Assert.InRange(Time.time, 69.9f, 70.1f);
+        round.gameObject.SendMessage("OnTriggerExit", ball.collider);
+        Engine.Frame();
+        Assert.Equal("Points = 16", round.points.text);
     }
 }
