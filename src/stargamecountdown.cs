@@ -44,10 +44,12 @@ public class stargamecountdown : MonoBehaviour {
 	}
 
 	public virtual void  timescalestart() {
+		if (!timescalebool) {
+			StartCoroutine("StartGame");
+		}
 		timescalebool = true;
 		startgametxt.guiText.text = "GO";
 		startgametxt2.guiText.text = "GO";
-		StartCoroutine("StartGame");
 	}
 
 	public virtual IEnumerator StartGame() {

@@ -20,6 +20,11 @@ public class RoundTests : EngineTest
         var countdown = Arcade.start.GetComponent<stargamecountdown>();
         Assert.Equal((60, 30), (points2.gamelength, pointsprogressive.gamelength));
         Assert.Equal(0.74f, countdown.net.density);
+        var pause = Script<PauseGameReal>(p => { p.startgametext = Arcade.start; p.endgame = Arcade.finished; });
+        Release(pause);
+        Engine.Frame();
+        Assert.Equal((0f, "GO"), (Time.timeScale, Arcade.start.guiText.text));
+        Release(Script<resumegame>());
         Engine.Frame(55);
         Assert.True(Arcade.start.activeSelf);
         Engine.Frame(10);
