@@ -1,7 +1,7 @@
 /// <summary>
 /// Steps the level carousel back by one by playing levelparent's forward transition clip in
-/// reverse. OnMouseUp lowers the shared rightarrowtest.levelint when it is at least 1 and raises
-/// clickbool. Update waits until no animation is playing, then uses the new levelint to choose
+/// reverse. OnMouseUp lowers the shared rightarrowtest.levelint when it is at least 1 and no click
+/// waits, and raises clickbool. Update waits until no animation is playing, then uses the new levelint to choose
 /// which clip to reverse. The sliding coroutines and isanimationplaying are not started from here.
 /// </summary>
 [System.Serializable]
@@ -18,8 +18,9 @@ public class leftarrowtest : UnityEngine.MonoBehaviour
 	
 	public virtual void OnMouseUp()
 	{
-		// Clicks at index 0 are ignored, so this never pushes levelint below 0.
-		if (rightarrowtest.levelint >= 1)
+		// Clicks at index 0 are ignored, so this never pushes levelint below 0, and so is a click
+		// while one still waits for its clip.
+		if (rightarrowtest.levelint >= 1 && !this.clickbool)
 		{
 			this.clickbool = true;
 rightarrowtest.levelint = rightarrowtest.levelint - 1;		}

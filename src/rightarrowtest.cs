@@ -16,7 +16,7 @@ public class rightarrowtest : MonoBehaviour {
 
 	public virtual void  OnMouseUp() {
 		guiTexture.color = currentcolor;
-		if (levelint <= 3) {
+		if (levelint <= 3 && !clickbool) {
 			clickbool = true;
 			levelint += 1;
 		}

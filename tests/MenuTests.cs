@@ -118,6 +118,7 @@ public class MenuTests : EngineTest
         Release(right);
         Engine.Frame();
         Release(right);
+        Release(right);
         Engine.Frame(5);
         Assert.Equal((true, 2f, false), (parent["l1_l2"].enabled, parent["l1_l2"].speed, parent["l2_l3"].enabled));
         Engine.Frame(12);
@@ -133,6 +134,7 @@ public class MenuTests : EngineTest
         for (int i = 3; i >= -1; i--)
         {
             Engine.Frame(20);
+            Release(left);
             Release(left);
             Engine.Frame();
             Assert.True(i >= 0 ? parent[clips[i]].enabled && parent[clips[i]].speed == -2 : !parent.isPlaying);
