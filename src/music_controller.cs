@@ -26,9 +26,9 @@ mousex = UnityEngine.Input.mousePosition.x / UnityEngine.Screen.width;		if (this
 			position.x = this.mousex;
 			this.transform.localPosition = position;
 		}
-		// Volume is the offset from the left end, so it ranges from 0 to 0.28. Example: a mouse at
-		// 40% of the screen width puts the knob at x 0.40, giving volume 0.14.
-		this.volume = (this.transform.localPosition.x - 0.26f) / 1;
+		// Volume is the offset from the left end over the slider's length, so it ranges from 0 to 1.
+		// Example: a mouse at 40% of the screen width puts the knob at x 0.40, giving volume 0.5.
+		this.volume = (this.transform.localPosition.x - 0.26f) / 0.28f;
 		UnityEngine.PlayerPrefs.SetFloat("Music", this.volume);
 	}
 	
@@ -44,8 +44,9 @@ mousex = UnityEngine.Input.mousePosition.x / UnityEngine.Screen.width;		if (this
 	
 	public virtual void Start()
 	{
-		// Inverts the mapping in Update: a stored volume of 0.14 puts the knob back at x 0.40.
-		float startx = UnityEngine.PlayerPrefs.GetFloat("Music") + 0.26f;
+		// Inverts the mapping in Update: a stored volume of 0.5 puts the knob back at x 0.40. With
+		// none stored yet, the music starts at full volume.
+		float startx = UnityEngine.PlayerPrefs.GetFloat("Music", 1) * 0.28f + 0.26f;
 		UnityEngine.Vector3 position = this.transform.position;
 		position.x = startx;
 		this.transform.position = position;

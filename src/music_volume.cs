@@ -1,7 +1,6 @@
 /// <summary>
 /// Plays this object's audio at the stored "Music" volume, and re-reads the volume every frame so
-/// slider changes take effect at once. PlayerPrefs.GetFloat returns 0 when the key has never been
-/// saved.
+/// slider changes take effect at once. Full volume when the key has never been saved.
 /// </summary>
 [System.Serializable]
 public class music_volume : UnityEngine.MonoBehaviour
@@ -11,7 +10,7 @@ public class music_volume : UnityEngine.MonoBehaviour
 	public virtual void Awake()
 	{
 		this.musicwait = false;
-		this.audio.volume = UnityEngine.PlayerPrefs.GetFloat("Music");
+		this.audio.volume = UnityEngine.PlayerPrefs.GetFloat("Music", 1);
 		this.musicwait = true;
 	}
 	
@@ -24,7 +23,7 @@ public class music_volume : UnityEngine.MonoBehaviour
 	{
 		if (this.musicwait)
 		{
-			this.audio.volume = UnityEngine.PlayerPrefs.GetFloat("Music");
+			this.audio.volume = UnityEngine.PlayerPrefs.GetFloat("Music", 1);
 		}
 	}
 	

@@ -19,7 +19,7 @@ public class sfx_controller : MonoBehaviour {
 			position.x = mousex;
 			transform.localPosition = position;
 		}
-		volume = (transform.localPosition.x - 0.26f) / 1;
+		volume = (transform.localPosition.x - 0.26f) / 0.28f;
 		PlayerPrefs.SetFloat("Sfx", volume);
 	}
 

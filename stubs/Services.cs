@@ -60,7 +60,7 @@ namespace UnityEngine
         public static void SetInt(string key, int value) => prefs[key] = value;
         public static void SetFloat(string key, float value) => prefs[key] = value;
         public static int GetInt(string key) => prefs.TryGetValue(key, out var v) && v is int i ? i : 0;
-        public static float GetFloat(string key) => prefs.TryGetValue(key, out var v) && v is float f ? f : 0;
+        public static float GetFloat(string key, float defaultValue = 0) => prefs.TryGetValue(key, out var v) && v is float f ? f : defaultValue;
     }
 
     public static class Application

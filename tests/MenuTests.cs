@@ -249,7 +249,7 @@ public class MenuTests : EngineTest
     [Fact]
     public void Volume_sliders_follow_the_mouse_while_held_and_the_music_follows_its_slider()
     {
-        PlayerPrefs.SetFloat("Music", 0.14f);
+        PlayerPrefs.SetFloat("Music", 0.5f);
         var music = Script<music_controller>();
         var sfx = Script<sfx_controller>();
         var player = Script<music_volume>();
@@ -257,7 +257,7 @@ public class MenuTests : EngineTest
         Engine.Frame();
         Assert.Equal(0.40f, music.transform.position.x, 4);
         Assert.True(player.audio.isPlaying);
-        Assert.Equal(0.14f, player.audio.volume, 4);
+        Assert.Equal(0.5f, player.audio.volume, 4);
 
         Press(music);
         foreach (var (mouse, x) in new[] { (0.9f, 0.54f), (0.1f, 0.26f), (0.3f, 0.3f) })
@@ -265,8 +265,8 @@ public class MenuTests : EngineTest
             Input.mousePosition = new Vector3(mouse * 800, 0, 0);
             Engine.Frame();
             Assert.Equal(x, music.transform.localPosition.x, 4);
-            Assert.Equal(x - 0.26f, PlayerPrefs.GetFloat("Music"), 4);
-            Assert.Equal(x - 0.26f, player.audio.volume, 4);
+            Assert.Equal((x - 0.26f) / 0.28f, PlayerPrefs.GetFloat("Music"), 4);
+            Assert.Equal((x - 0.26f) / 0.28f, player.audio.volume, 4);
         }
         Release(music);
         Input.mousePosition = new Vector3(400, 0, 0);
@@ -278,7 +278,15 @@ public class MenuTests : EngineTest
         Release(sfx);
         Input.mousePosition = new Vector3(800, 0, 0);
         Engine.Frame();
-        Assert.Equal(0.5f - 0.26f, PlayerPrefs.GetFloat("Sfx"), 4);
+        Assert.Equal((0.5f - 0.26f) / 0.28f, PlayerPrefs.GetFloat("Sfx"), 4);
+
+        // A first launch, with no volume saved, starts the music at full volume.
+        Engine.Reset();
+        music = Script<music_controller>();
+        player = Script<music_volume>();
+        Engine.Frame();
+        Assert.Equal(0.54f, music.transform.position.x, 4);
+        Assert.Equal(1f, player.audio.volume, 4);
     }
 
     [Fact]
