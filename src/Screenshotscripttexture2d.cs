@@ -1,6 +1,6 @@
 /*
  * Each release of the space key adds one to keycount and reads the whole screen into a new
- * texture.
+ * texture, which is then destroyed.
  */
 using UnityEngine;
 
@@ -17,6 +17,7 @@ public class Screenshotscripttexture2d : MonoBehaviour
     		// ReadPixels copies from the active render target, starting at its bottom-left corner.
     		ss.ReadPixels( new Rect(0,0,Screen.width,Screen.height) , 0, 0 );
     		ss.Apply();
+    		Destroy(ss);
         }
     }
 }

@@ -426,7 +426,7 @@ print("twentymultsuccess");
 
 }
 		
-			var h = 255;
+			var h = 1;
     		Color a = fireconstant.particleSystem.startColor;
     		a.a = h;
     		fireconstant.particleSystem.startColor = a;

@@ -12,6 +12,7 @@ namespace UnityEngine
         internal bool destroyed;
         public virtual string name { get; set; }
         public static implicit operator bool(Object o) => o != null && !o.destroyed;
+        public static void Destroy(Object o) => o.destroyed = true;
     }
 
     public sealed class GameObject : Object
