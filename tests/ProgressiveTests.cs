@@ -98,6 +98,7 @@ public class ProgressiveTests : EngineTest
         }
         Assert.Equal(new[] { 2, 4, 6, 14 }, scores);
         Assert.Equal(4, round.ballscore1);
+        Assert.Equal("Points = 14", round.points.text);
         Assert.Matches(@"^5\d\.\d$", round.timetext.text);
 
         // A miss, then the next click on that ball ends the streak.
