@@ -1,8 +1,9 @@
 /// <summary>
 /// Steps the level carousel back by one by playing levelparent's forward transition clip in
 /// reverse. OnMouseUp lowers the shared rightarrowtest.levelint when it is at least 1 and no click
-/// waits, and raises clickbool. Update waits until no animation is playing, then uses the new levelint to choose
-/// which clip to reverse. The sliding coroutines and isanimationplaying are not started from here.
+/// waits, and raises clickbool. Update waits until no animation is playing, then uses the new
+/// levelint to choose which clip to reverse. The sliding coroutines and isanimationplaying are
+/// not started from here.
 /// </summary>
 [System.Serializable]
 public class leftarrowtest : UnityEngine.MonoBehaviour
