@@ -19,13 +19,11 @@ public class SmoothFollow2D : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		float _tmp1 = Mathf.SmoothDamp(thisTransform.position.x, target.position.x, ref velocity.x, smoothTime);
-		Vector3 _tmp0 = thisTransform.position;
-		_tmp0.x = _tmp1;
-		thisTransform.position = _tmp0;
-		float _tmp2 = Mathf.SmoothDamp(thisTransform.position.y, target.position.y, ref velocity.y, smoothTime);
-		Vector3 _tmp3 = thisTransform.position;
-		_tmp3.y = _tmp2;
-		thisTransform.position = _tmp3;
+		Vector3 position = thisTransform.position;
+		position.x = Mathf.SmoothDamp(thisTransform.position.x, target.position.x, ref velocity.x, smoothTime);
+		thisTransform.position = position;
+		position = thisTransform.position;
+		position.y = Mathf.SmoothDamp(thisTransform.position.y, target.position.y, ref velocity.y, smoothTime);
+		thisTransform.position = position;
 	}
 }

@@ -42,17 +42,15 @@ public class StartGameButton : MonoBehaviour {
 		// and gives x scale 0.2.
 		if (Screen.width / Screen.height == 0) {
 			
-			float _tmp0 = 0.18f;
-			Vector3 _tmp1 = gameObject.transform.localScale;
-			_tmp1.y = _tmp0;
-			gameObject.transform.localScale = _tmp1;
+			Vector3 scale = gameObject.transform.localScale;
+			scale.y = 0.18f;
+			gameObject.transform.localScale = scale;
 		}
 		else{
 
-			float _tmp2 = 0.2f;
-			Vector3 _tmp3 = gameObject.transform.localScale;
-			_tmp3.x = _tmp2;
-			gameObject.transform.localScale = _tmp3;
+			Vector3 scale = gameObject.transform.localScale;
+			scale.x = 0.2f;
+			gameObject.transform.localScale = scale;
 		}
 		
 	}

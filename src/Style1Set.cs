@@ -15,53 +15,31 @@ public class Style1Set : MonoBehaviour {
 		// Any saved style other than 0 shrinks the button to 0.15 and darkens RGB to 0.25, leaving
 		// alpha as it is.
 		if(PlayerPrefs.GetInt("Style") > 0 || PlayerPrefs.GetInt("Style") < 0){
-			float _tmp0 = 0.15f;
-			Vector3 _tmp1 = gameObject.transform.localScale;
-			_tmp1.x = _tmp0;
-			gameObject.transform.localScale = _tmp1;
-			float _tmp2 = 0.15f;
-			Vector3 _tmp3 = gameObject.transform.localScale;
-			_tmp3.y = _tmp2;
-			gameObject.transform.localScale = _tmp3;
+			Vector3 scale = gameObject.transform.localScale;
+			scale.x = 0.15f;
+			scale.y = 0.15f;
+			gameObject.transform.localScale = scale;
 
-			float _tmp4 = 0.25f;
-			Color _tmp5 = gameObject.guiTexture.color;
-			_tmp5.r = _tmp4;
-			gameObject.guiTexture.color = _tmp5;
-			float _tmp6 = 0.25f;
-			Color _tmp7 = gameObject.guiTexture.color;
-			_tmp7.b = _tmp6;
-			gameObject.guiTexture.color = _tmp7;
-			float _tmp8 = 0.25f;
-			Color _tmp9 = gameObject.guiTexture.color;
-			_tmp9.g = _tmp8;
-			gameObject.guiTexture.color = _tmp9;
+			Color tint = gameObject.guiTexture.color;
+			tint.r = 0.25f;
+			tint.b = 0.25f;
+			tint.g = 0.25f;
+			gameObject.guiTexture.color = tint;
 		}
 
 		// GetInt returns 0 for a missing key, so with nothing saved this button shows as selected
 		// at scale 0.2 and grey 0.5.
 		if(PlayerPrefs.GetInt("Style") == 0){
-			float _tmp10 = 0.2f;
-			Vector3 _tmp11 = gameObject.transform.localScale;
-			_tmp11.x = _tmp10;
-			gameObject.transform.localScale = _tmp11;
-			float _tmp12 = 0.2f;
-			Vector3 _tmp13 = gameObject.transform.localScale;
-			_tmp13.y = _tmp12;
-			gameObject.transform.localScale = _tmp13;
+			Vector3 scale = gameObject.transform.localScale;
+			scale.x = 0.2f;
+			scale.y = 0.2f;
+			gameObject.transform.localScale = scale;
 
-			float _tmp14 = 0.5f;
-			Color _tmp15 = gameObject.guiTexture.color;
-			_tmp15.r = _tmp14;
-			gameObject.guiTexture.color = _tmp15;
-			float _tmp16 = 0.5f;
-			Color _tmp17 = gameObject.guiTexture.color;
-			_tmp17.b = _tmp16;
-			gameObject.guiTexture.color = _tmp17;
-			float _tmp18 = 0.5f;
-			Color _tmp19 = gameObject.guiTexture.color;
-			_tmp19.g = _tmp18;
-			gameObject.guiTexture.color = _tmp19;
+			Color tint = gameObject.guiTexture.color;
+			tint.r = 0.5f;
+			tint.b = 0.5f;
+			tint.g = 0.5f;
+			gameObject.guiTexture.color = tint;
 		}
 		
 		

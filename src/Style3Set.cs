@@ -27,68 +27,43 @@ public class Style3Set : MonoBehaviour {
 			unlock = true;
 		}
 		if(unlock == false){
-			float _tmp34 = 0.2f;
-			Color _tmp35 = gameObject.guiTexture.color;
-			_tmp35.a = _tmp34;
-			gameObject.guiTexture.color = _tmp35;
+			Color fade = gameObject.guiTexture.color;
+			fade.a = 0.2f;
+			gameObject.guiTexture.color = fade;
 		}
 		if(unlock == true){
-			// The int 1 converts to a float alpha of 1, fully opaque, while locked buttons use
-			// 0.2.
-			int _tmp36 = 1;
-			Color _tmp37 = gameObject.guiTexture.color;
-			_tmp37.a = _tmp36;
-			gameObject.guiTexture.color = _tmp37;
+			// Alpha 1 is fully opaque, while locked buttons use 0.2.
+			Color fade = gameObject.guiTexture.color;
+			fade.a = 1;
+			gameObject.guiTexture.color = fade;
 		}
 		
 		if(PlayerPrefs.GetInt("Style") > 2 || PlayerPrefs.GetInt("Style") < 2){
-			float _tmp20 = 0.15f;
-			Vector3 _tmp21 = gameObject.transform.localScale;
-			_tmp21.x = _tmp20;
-			gameObject.transform.localScale = _tmp21;
-			float _tmp22 = 0.15f;
-			Vector3 _tmp23 = gameObject.transform.localScale;
-			_tmp23.y = _tmp22;
-			gameObject.transform.localScale = _tmp23;
+			Vector3 scale = gameObject.transform.localScale;
+			scale.x = 0.15f;
+			scale.y = 0.15f;
+			gameObject.transform.localScale = scale;
 			
-			float _tmp24 = 0.25f;
-			Color _tmp25 = gameObject.guiTexture.color;
-			_tmp25.r = _tmp24;
-			gameObject.guiTexture.color = _tmp25;
-			float _tmp26 = 0.25f;
-			Color _tmp27 = gameObject.guiTexture.color;
-			_tmp27.b = _tmp26;
-			gameObject.guiTexture.color = _tmp27;
-			float _tmp28 = 0.25f;
-			Color _tmp29 = gameObject.guiTexture.color;
-			_tmp29.g = _tmp28;
-			gameObject.guiTexture.color = _tmp29;
+			Color tint = gameObject.guiTexture.color;
+			tint.r = 0.25f;
+			tint.b = 0.25f;
+			tint.g = 0.25f;
+			gameObject.guiTexture.color = tint;
 		}
 		
 		// Selected state uses scale 0.2 and grey 0.5, against 0.15 and 0.25 when another style is
 		// saved.
 		if(PlayerPrefs.GetInt("Style") == 2){
-			float _tmp38 = 0.2f;
-			Vector3 _tmp39 = gameObject.transform.localScale;
-			_tmp39.x = _tmp38;
-			gameObject.transform.localScale = _tmp39;
-			float _tmp40 = 0.2f;
-			Vector3 _tmp41 = gameObject.transform.localScale;
-			_tmp41.y = _tmp40;
-			gameObject.transform.localScale = _tmp41;
+			Vector3 scale = gameObject.transform.localScale;
+			scale.x = 0.2f;
+			scale.y = 0.2f;
+			gameObject.transform.localScale = scale;
 			
-			float _tmp42 = 0.5f;
-			Color _tmp43 = gameObject.guiTexture.color;
-			_tmp43.r = _tmp42;
-			gameObject.guiTexture.color = _tmp43;
-			float _tmp44 = 0.5f;
-			Color _tmp45 = gameObject.guiTexture.color;
-			_tmp45.b = _tmp44;
-			gameObject.guiTexture.color = _tmp45;
-			float _tmp46 = 0.5f;
-			Color _tmp47 = gameObject.guiTexture.color;
-			_tmp47.g = _tmp46;
-			gameObject.guiTexture.color = _tmp47;
+			Color tint = gameObject.guiTexture.color;
+			tint.r = 0.5f;
+			tint.b = 0.5f;
+			tint.g = 0.5f;
+			gameObject.guiTexture.color = tint;
 		}
 		
 		if(PlayerPrefs.GetInt("Unlock") == 1 || PlayerPrefs.GetInt("ScoreProgressive") > 600){
