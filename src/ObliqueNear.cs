@@ -30,8 +30,7 @@ public class ObliqueNear : MonoBehaviour
     
     void  OnPreCull ()  
     {
-        // Despite its name, this holds the camera's current projection matrix.
-        var viewMatrix = camera.projectionMatrix;
+        var projection = camera.projectionMatrix;
         var worldToCameraMatrix = camera.worldToCameraMatrix;
         // Plane n · P + d = 0, where n is the normal vector of the surface:
         Vector3 pos = worldToCameraMatrix.MultiplyPoint(this.plane.position);
@@ -40,6 +39,6 @@ public class ObliqueNear : MonoBehaviour
         Vector4 v = normal;
         // w is the negative distance along the normal, so any point on the plane gives zero.
         v.w = -Vector3.Dot(normal, pos);
-        camera.projectionMatrix = CalculateObliqueMatrix (viewMatrix, v);
+        camera.projectionMatrix = CalculateObliqueMatrix (projection, v);
     }
 }

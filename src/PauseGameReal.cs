@@ -28,29 +28,25 @@ public class PauseGameReal : MonoBehaviour
 
     void Start ()
     {
-        int i = 1;
         Vector3 v = gameObject.transform.position;
-        v.z = i;
+        v.z = 1;
         gameObject.transform.position = v;
-        var chance = 0.12f;
         var scale = gameObject.transform.localScale;
-        scale.x = chance;
+        scale.x = 0.12f;
         gameObject.transform.localScale = scale;
         // Screens with a width or height of exactly 1024 get an x scale of 0.09, and all others
         // keep 0.12.
         if (Screen.width == 1024 || Screen.height == 1024)
         {
-            var chance2 = 0.09f;
-            var scale2 = gameObject.transform.localScale;
-            scale2.x = chance2;
-            gameObject.transform.localScale = scale2;
+            scale = gameObject.transform.localScale;
+            scale.x = 0.09f;
+            gameObject.transform.localScale = scale;
         }
         else
         {
-            var chance3 = 0.12f;
-            var scale3 = gameObject.transform.localScale;
-            scale3.x = chance3;
-            gameObject.transform.localScale = scale3;
+            scale = gameObject.transform.localScale;
+            scale.x = 0.12f;
+            gameObject.transform.localScale = scale;
         }
     }
 }

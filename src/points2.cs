@@ -84,10 +84,9 @@ public GameObject googlescript;
 		color = Color.white;
 		stopcounting = false;
 		fireconstant.audio.volume = 0;
-		var h = 0;
-		Color a = fireconstant.particleSystem.startColor;
-		a.a = h;
-		fireconstant.particleSystem.startColor = a;
+		Color firecolor = fireconstant.particleSystem.startColor;
+		firecolor.a = 0;
+		fireconstant.particleSystem.startColor = firecolor;
 
 		finishedlevel.SetActive(false);
 		
@@ -426,10 +425,9 @@ print("twentymultsuccess");
 
 }
 		
-			var h = 1;
-    		Color a = fireconstant.particleSystem.startColor;
-    		a.a = h;
-    		fireconstant.particleSystem.startColor = a;
+    		Color firecolor = fireconstant.particleSystem.startColor;
+    		firecolor.a = 1;
+    		fireconstant.particleSystem.startColor = firecolor;
     		
     		fireconstant.audio.volume = .5f * PlayerPrefs.GetFloat("Sfx");
 

@@ -101,10 +101,9 @@ startlevel2.SetActive(false);
 		color = Color.white;
 		stopcounting = false;
 		timeleft = gamelength;
-		var h = 0;
-		Color a = fireconstant.particleSystem.startColor;
-		a.a = h;
-		fireconstant.particleSystem.startColor = a;
+		Color firecolor = fireconstant.particleSystem.startColor;
+		firecolor.a = 0;
+		fireconstant.particleSystem.startColor = firecolor;
 		finishedlevel.SetActive(false);
 		currentlevel = 0;
 		multipliercontainer = 0;
@@ -489,10 +488,9 @@ print("twentymultsuccess");
 
 }
 		
-			var h = 1;
-    		Color a = fireconstant.particleSystem.startColor;
-    		a.a = h;
-    		fireconstant.particleSystem.startColor = a;
+    		Color firecolor = fireconstant.particleSystem.startColor;
+    		firecolor.a = 1;
+    		fireconstant.particleSystem.startColor = firecolor;
     		
     		fireconstant.audio.volume = .5f * PlayerPrefs.GetFloat("Sfx");
 
