@@ -3,7 +3,6 @@
  * object adds one to shot, and the next FixedUpdate adds one to numberofshots. Each physics step
  * copies points2.collisioncountsingle, and shot is reset to 0 while that value is 0.
  */
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class mulipliercheck : UnityEngine.MonoBehaviour

@@ -3,7 +3,6 @@
  * prints it, and the next FixedUpdate adds one to numberofshots. shot is reset to 0 while
  * pointsprogressive.collisioncountsingle is 0.
  */
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class mulipliercheckprogressive : UnityEngine.MonoBehaviour
@@ -18,7 +17,7 @@ public class mulipliercheckprogressive : UnityEngine.MonoBehaviour
 	{
 		if (coll.gameObject.tag == "ball")
 		{
-mulipliercheckprogressive.shot = mulipliercheckprogressive.shot + 1;UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("shot", mulipliercheckprogressive.shot));			this.numberbool = true;
+mulipliercheckprogressive.shot = mulipliercheckprogressive.shot + 1;UnityEngine.MonoBehaviour.print("shot" + mulipliercheckprogressive.shot);			this.numberbool = true;
 		}
 	}
 	

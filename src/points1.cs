@@ -6,7 +6,6 @@
  * each later make adds 2 * multcount bonus points. The on-screen texts show the points and the
  * time left.
  */
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class points1 : UnityEngine.MonoBehaviour
@@ -167,7 +166,7 @@ this.PointerRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mou
 			// timer reads 47.5, and "f1" formats it with one decimal.
 			this.timecount = 60 - UnityEngine.Time.timeSinceLevelLoad;
 		}
-this.points.text = RuntimeServices.op_Addition("Points = ", this.collisioncount);this.timetext.text = this.timecount.ToString("f1");		if (!(this.timecount > 0))
+this.points.text = "Points = " + this.collisioncount;this.timetext.text = this.timecount.ToString("f1");		if (!(this.timecount > 0))
 		{
 			this.stopcounting = true;
 		}

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -11,7 +10,7 @@ public class screenshotscript : MonoBehaviour {
 	public virtual void  Update() {
 		if (Input.GetKeyUp(KeyCode.Space)) {
 			keycount += 1;
-			Application.CaptureScreenshot(RuntimeServices.op_Addition(RuntimeServices.op_Addition("screenshot_", keycount), ".png"), 2);
+			Application.CaptureScreenshot("screenshot_" + keycount + ".png", 2);
 		}
 	}
 
