@@ -15,7 +15,8 @@ public class leftarrow_ballselect : UnityEngine.MonoBehaviour
 	public virtual void OnMouseUp()
 	{
 		this.guiTexture.color = this.currentcolor;
-rightarrow_ballselect.ballint = rightarrow_ballselect.ballint - 1;	}
+		rightarrow_ballselect.ballint = rightarrow_ballselect.ballint - 1;
+	}
 	
 	public virtual void OnMouseDown()
 	{

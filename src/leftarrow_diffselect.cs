@@ -16,7 +16,9 @@ public class leftarrow_diffselect : UnityEngine.MonoBehaviour
 	public virtual void OnMouseUp()
 	{
 		this.guiTexture.color = this.currentcolor;
-rightarrow_diffselect.ballint = rightarrow_diffselect.ballint - 1;this.buytext.SetActive(true);	}
+		rightarrow_diffselect.ballint = rightarrow_diffselect.ballint - 1;
+		this.buytext.SetActive(true);
+	}
 	
 	public virtual void OnMouseDown()
 	{

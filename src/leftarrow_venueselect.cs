@@ -15,7 +15,8 @@ public class leftarrow_venueselect : UnityEngine.MonoBehaviour
 	public virtual void OnMouseUp()
 	{
 		this.guiTexture.color = this.currentcolor;
-rightarrow_venueselect.ballint = rightarrow_venueselect.ballint - 1;	}
+		rightarrow_venueselect.ballint = rightarrow_venueselect.ballint - 1;
+	}
 	
 	public virtual void OnMouseDown()
 	{

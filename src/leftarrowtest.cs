@@ -24,7 +24,8 @@ public class leftarrowtest : UnityEngine.MonoBehaviour
 		if (rightarrowtest.levelint >= 1 && !this.clickbool)
 		{
 			this.clickbool = true;
-rightarrowtest.levelint = rightarrowtest.levelint - 1;		}
+			rightarrowtest.levelint = rightarrowtest.levelint - 1;
+		}
 		this.guiTexture.color = this.currentcolor;
 	}
 	
@@ -36,23 +37,35 @@ rightarrowtest.levelint = rightarrowtest.levelint - 1;		}
 		{
 			if (rightarrowtest.levelint == 0)
 			{
-// With speed -2 the clip runs backwards at double speed, and setting time to its length starts
-// playback from the last frame. Without this, a reversed clip starting at time 0 would end at
-// once. Example: going from the second item to the first, levelint becomes 0, so l1_l2 is
-// reversed.
-this.levelparent.animation["l1_l2"].speed = -2;this.levelparent.animation["l1_l2"].time = this.levelparent.animation["l1_l2"].length;this.levelparent.animation.Play("l1_l2");				this.clickbool = false;
+				// With speed -2 the clip runs backwards at double speed, and setting time to its
+				// length starts playback from the last frame. Without this, a reversed clip
+				// starting at time 0 would end at once. Example: going from the second item to the
+				// first, levelint becomes 0, so l1_l2 is reversed.
+				this.levelparent.animation["l1_l2"].speed = -2;
+				this.levelparent.animation["l1_l2"].time = this.levelparent.animation["l1_l2"].length;
+				this.levelparent.animation.Play("l1_l2");
+				this.clickbool = false;
 			}
 			if (rightarrowtest.levelint == 1)
 			{
-this.levelparent.animation["l2_l3"].speed = -2;this.levelparent.animation["l2_l3"].time = this.levelparent.animation["l2_l3"].length;this.levelparent.animation.Play("l2_l3");				this.clickbool = false;
+				this.levelparent.animation["l2_l3"].speed = -2;
+				this.levelparent.animation["l2_l3"].time = this.levelparent.animation["l2_l3"].length;
+				this.levelparent.animation.Play("l2_l3");
+				this.clickbool = false;
 			}
 			if (rightarrowtest.levelint == 2)
 			{
-this.levelparent.animation["l3_l4"].speed = -2;this.levelparent.animation["l3_l4"].time = this.levelparent.animation["l3_l4"].length;this.levelparent.animation.Play("l3_l4");				this.clickbool = false;
+				this.levelparent.animation["l3_l4"].speed = -2;
+				this.levelparent.animation["l3_l4"].time = this.levelparent.animation["l3_l4"].length;
+				this.levelparent.animation.Play("l3_l4");
+				this.clickbool = false;
 			}
 			if (rightarrowtest.levelint == 3)
 			{
-this.levelparent.animation["l4_l5"].speed = -2;this.levelparent.animation["l4_l5"].time = this.levelparent.animation["l4_l5"].length;this.levelparent.animation.Play("l4_l5");				this.clickbool = false;
+				this.levelparent.animation["l4_l5"].speed = -2;
+				this.levelparent.animation["l4_l5"].time = this.levelparent.animation["l4_l5"].length;
+				this.levelparent.animation.Play("l4_l5");
+				this.clickbool = false;
 			}
 			// Clears the request even when levelint matches none of the four cases, so an index
 			// above 3 plays nothing.

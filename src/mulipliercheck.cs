@@ -19,14 +19,16 @@ public class mulipliercheck : UnityEngine.MonoBehaviour
 	{
 		if (coll.gameObject.tag == "ball")
 		{
-mulipliercheck.shot = mulipliercheck.shot + 1;			this.numberbool = true;
+			mulipliercheck.shot = mulipliercheck.shot + 1;
+			this.numberbool = true;
 		}
 	}
 	
 	public virtual void FixedUpdate()
 	{
-// Flags raised by several exits within one physics step add only one to numberofshots.
-mulipliercheck.collisionsingles = points2.collisioncountsingle;		if (mulipliercheck.collisionsingles == 0)
+		// Flags raised by several exits within one physics step add only one to numberofshots.
+		mulipliercheck.collisionsingles = points2.collisioncountsingle;
+		if (mulipliercheck.collisionsingles == 0)
 		{
 			mulipliercheck.shot = 0;
 		}

@@ -17,7 +17,9 @@ public class mulipliercheckprogressive : UnityEngine.MonoBehaviour
 	{
 		if (coll.gameObject.tag == "ball")
 		{
-mulipliercheckprogressive.shot = mulipliercheckprogressive.shot + 1;UnityEngine.MonoBehaviour.print("shot" + mulipliercheckprogressive.shot);			this.numberbool = true;
+			mulipliercheckprogressive.shot = mulipliercheckprogressive.shot + 1;
+			UnityEngine.MonoBehaviour.print("shot" + mulipliercheckprogressive.shot);
+			this.numberbool = true;
 		}
 	}
 	
@@ -26,9 +28,10 @@ mulipliercheckprogressive.shot = mulipliercheckprogressive.shot + 1;UnityEngine.
 		if (this.numberbool)
 		{
 			this.numberbool = false;
-// numberofshots is raised before the reset check, so in the same step an exit still counts as a
-// shot even if shot is cleared.
-mulipliercheckprogressive.numberofshots = mulipliercheckprogressive.numberofshots + 1;		}
+			// numberofshots is raised before the reset check, so in the same step an exit still
+			// counts as a shot even if shot is cleared.
+			mulipliercheckprogressive.numberofshots = mulipliercheckprogressive.numberofshots + 1;
+		}
 		if (pointsprogressive.collisioncountsingle == 0)
 		{
 			mulipliercheckprogressive.shot = 0;

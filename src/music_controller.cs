@@ -12,7 +12,8 @@ public class music_controller : UnityEngine.MonoBehaviour
 	#region Methods
 	public virtual void Update()
 	{
-mousex = UnityEngine.Input.mousePosition.x / UnityEngine.Screen.width;		if (this.click)
+		mousex = UnityEngine.Input.mousePosition.x / UnityEngine.Screen.width;
+		if (this.click)
 		{
 			if (!(this.mousex <= 0.54f))
 			{

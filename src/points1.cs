@@ -67,9 +67,10 @@ public class points1 : UnityEngine.MonoBehaviour
 	{
 		if (UnityEngine.Input.GetMouseButtonDown(0))
 		{
-// Raycasts from the main camera through the mouse, and the hit is kept in raycasthit for the
-// checks that follow.
-this.PointerRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);			if (UnityEngine.Physics.Raycast(this.PointerRay, out this.raycasthit))
+			// Raycasts from the main camera through the mouse, and the hit is kept in raycasthit
+			// for the checks that follow.
+			this.PointerRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
+			if (UnityEngine.Physics.Raycast(this.PointerRay, out this.raycasthit))
 			{
 				if (this.raycasthit.transform.name == "ball1")
 				{
@@ -166,7 +167,9 @@ this.PointerRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mou
 			// timer reads 47.5, and "f1" formats it with one decimal.
 			this.timecount = 60 - UnityEngine.Time.timeSinceLevelLoad;
 		}
-this.points.text = "Points = " + this.collisioncount;this.timetext.text = this.timecount.ToString("f1");		if (!(this.timecount > 0))
+		this.points.text = "Points = " + this.collisioncount;
+		this.timetext.text = this.timecount.ToString("f1");
+		if (!(this.timecount > 0))
 		{
 			this.stopcounting = true;
 		}
