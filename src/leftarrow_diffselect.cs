@@ -1,6 +1,6 @@
 /// <summary>
 /// Tints this GUI texture red while it is pressed; on release restores the saved colour, lowers the
-/// shared rightarrow_diffselect.ballint by one and shows the buytext object.
+/// shared rightarrow_diffselect.diffint by one and shows the buytext object.
 /// </summary>
 [System.Serializable]
 public class leftarrow_diffselect : UnityEngine.MonoBehaviour
@@ -16,7 +16,7 @@ public class leftarrow_diffselect : UnityEngine.MonoBehaviour
 	public virtual void OnMouseUp()
 	{
 		this.guiTexture.color = this.currentcolor;
-		rightarrow_diffselect.ballint = rightarrow_diffselect.ballint - 1;
+		rightarrow_diffselect.diffint = rightarrow_diffselect.diffint - 1;
 		this.buytext.SetActive(true);
 	}
 	

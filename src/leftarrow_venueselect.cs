@@ -1,6 +1,6 @@
 /// <summary>
 /// Tints this GUI texture red while it is pressed; on release restores the saved colour and lowers
-/// the shared rightarrow_venueselect.ballint by one.
+/// the shared rightarrow_venueselect.venueint by one.
 /// </summary>
 [System.Serializable]
 public class leftarrow_venueselect : UnityEngine.MonoBehaviour
@@ -15,7 +15,7 @@ public class leftarrow_venueselect : UnityEngine.MonoBehaviour
 	public virtual void OnMouseUp()
 	{
 		this.guiTexture.color = this.currentcolor;
-		rightarrow_venueselect.ballint = rightarrow_venueselect.ballint - 1;
+		rightarrow_venueselect.venueint = rightarrow_venueselect.venueint - 1;
 	}
 	
 	public virtual void OnMouseDown()

@@ -5,18 +5,18 @@ using UnityEngine;
 public class rightarrow_diffselect : MonoBehaviour {
 	public Color currentcolor;
 	[NonSerialized]
-	public static int ballint;
+	public static int diffint;
 	public GUIText difftext;
 	public GameObject buytext;
 	public virtual void  Start() {
 		currentcolor = guiTexture.color;
-		ballint = 0;
+		diffint = 0;
 		buytext.SetActive(false);
 	}
 
 	public virtual void  Update() {
-		ballint = Mathf.Clamp(ballint, 0, 0);
-		if (ballint == 0) {
+		diffint = Mathf.Clamp(diffint, 0, 0);
+		if (diffint == 0) {
 			PlayerPrefs.SetFloat("Difficulty", 5);
 			difftext.text = "Easy";
 		}
@@ -24,8 +24,8 @@ public class rightarrow_diffselect : MonoBehaviour {
 
 	public virtual void  OnMouseUp() {
 		guiTexture.color = currentcolor;
-		ballint += 1;
-		print(ballint);
+		diffint += 1;
+		print(diffint);
 		buytext.SetActive(true);
 	}
 

@@ -5,31 +5,31 @@ using UnityEngine;
 public class rightarrow_venueselect : MonoBehaviour {
 	public Color currentcolor;
 	[NonSerialized]
-	public static int ballint;
+	public static int venueint;
 	public GameObject arcade;
 	public GameObject streetcade;
 	public GameObject peachcade;
 	public virtual void  Start() {
 		currentcolor = guiTexture.color;
-		ballint = 0;
+		venueint = 0;
 	}
 
 	public virtual void  Update() {
-		ballint = Mathf.Clamp(ballint, 0, 2);
-		print(ballint);
-		if (ballint == 0) {
+		venueint = Mathf.Clamp(venueint, 0, 2);
+		print(venueint);
+		if (venueint == 0) {
 			PlayerPrefs.SetInt("Style", 0);
 			arcade.SetActive(true);
 			streetcade.SetActive(false);
 			peachcade.SetActive(false);
 		}
-		if (ballint == 1) {
+		if (venueint == 1) {
 			PlayerPrefs.SetInt("Style", 1);
 			arcade.SetActive(false);
 			streetcade.SetActive(true);
 			peachcade.SetActive(false);
 		}
-		if (ballint == 2) {
+		if (venueint == 2) {
 			PlayerPrefs.SetInt("Style", 2);
 			arcade.SetActive(false);
 			streetcade.SetActive(false);
@@ -39,8 +39,8 @@ public class rightarrow_venueselect : MonoBehaviour {
 
 	public virtual void  OnMouseUp() {
 		guiTexture.color = currentcolor;
-		ballint += 1;
-		print(ballint);
+		venueint += 1;
+		print(venueint);
 	}
 
 	public virtual void  OnMouseDown() {

@@ -242,7 +242,7 @@ public class MenuTests : EngineTest
             Release(arrow);
             Engine.Frame();
             Assert.True(right.buytext.activeSelf);
-            Assert.Equal((0, 5f, "Easy"), (rightarrow_diffselect.ballint, PlayerPrefs.GetFloat("Difficulty"), right.difftext.text));
+            Assert.Equal((0, 5f, "Easy"), (rightarrow_diffselect.diffint, PlayerPrefs.GetFloat("Difficulty"), right.difftext.text));
         }
     }
 
