@@ -22,6 +22,7 @@ public class stargamecountdown : MonoBehaviour {
 		points2.timeleft = 60;
 		pointsprogressive.timeleft = 30;
 		countdown = 350;
+		timescalebool = false;
 	}
 
 	public virtual void  Update() {

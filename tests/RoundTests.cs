@@ -8,15 +8,21 @@ public class RoundTests : EngineTest
     [Fact]
     public void Countdown_freezes_time_counts_3_2_1_GO_then_runs_time_and_hides_its_texts_a_second_later()
     {
+        // The texts shown from the next frame while time is frozen, up to the frame time runs.
+        List<string> CountDown()
+        {
+            var texts = new List<string>();
+            int frames = 0;
+            do
+            {
+                Engine.Frame();
+                if (texts.LastOrDefault() != Arcade.start.guiText.text) texts.Add(Arcade.start.guiText.text);
+            } while (Time.timeScale == 0 && ++frames < 300);
+            return texts;
+        }
         Arcade.Register();
         Application.LoadLevel(1);
-        var texts = new List<string>();
-        do
-        {
-            Engine.Frame();
-            if (texts.LastOrDefault() != Arcade.start.guiText.text) texts.Add(Arcade.start.guiText.text);
-        } while (Time.timeScale == 0);
-        Assert.Equal(new[] { "3", "2", "1", "GO" }, texts);
+        Assert.Equal(new[] { "3", "2", "1", "GO" }, CountDown());
         var countdown = Arcade.start.GetComponent<stargamecountdown>();
         Assert.Equal((60, 30), (points2.gamelength, pointsprogressive.gamelength));
         Assert.Equal(0.74f, countdown.net.density);
@@ -29,6 +35,15 @@ public class RoundTests : EngineTest
         Assert.True(Arcade.start.activeSelf);
         Engine.Frame(10);
         Assert.False(Arcade.start.activeSelf || countdown.startgametxt2.activeSelf);
+        Assert.Equal(1, Time.timeScale);
+
+        // Paused a few frames after GO and played again, the reloaded countdown still counts.
+        Release(Script<PlayAgain>());
+        Assert.Equal("GO", CountDown().Last());
+        Engine.Frame(5);
+        Release(Script<PauseGameReal>(p => { p.startgametext = Arcade.start; p.endgame = Arcade.finished; }));
+        Release(Script<PlayAgain>());
+        Assert.Equal(new[] { "3", "2", "1", "GO" }, CountDown());
         Assert.Equal(1, Time.timeScale);
     }
 
